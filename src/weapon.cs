@@ -20,11 +20,8 @@ public class weapon : MonoBehaviour {
 
 	void Start() {
 		wepName = this.name;
-		checkWeapon ();
-
-		// Runs after checkWeapon, which already writes ammoText, so that write needs ammoText
-		// assigned beforehand.
 		ammoText = GameObject.FindGameObjectWithTag("AmmoText").GetComponent<Text> ();
+		checkWeapon ();
 	}
 
 	void Update() {
